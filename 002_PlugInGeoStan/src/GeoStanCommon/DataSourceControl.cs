@@ -1,0 +1,84 @@
+using System.Runtime.CompilerServices;
+using Common.Applications.DatabaseResource.Databases;
+using Elvizo.ESD.PlugIn.Geostan.DatabaseResources.EGM;
+
+namespace GeoStanCommon
+{
+    public class DataSourceControl : DatabaseControl
+    {
+        private bool hasSetDefaultValue;
+        private System.ComponentModel.IContainer components;
+
+        public DataSourceControl()
+        {
+            InitializeComponent();
+        }
+
+        public bool DpvSupported
+        {
+            get
+            {
+                Common.Applications.DatabaseResource.Interfaces.IDatabase selectedDatabase = base.SelectedDatabase;
+                bool dPVSupported;
+                if (selectedDatabase != null && selectedDatabase is EGMDatabase)
+                {
+                    dPVSupported = (selectedDatabase as EGMDatabase).DPVSupported;
+                }
+                else
+                {
+                    dPVSupported = false;
+                }
+                return dPVSupported;
+            }
+        }
+
+        public bool LacsSupported
+        {
+            get
+            {
+                Common.Applications.DatabaseResource.Interfaces.IDatabase selectedDatabase = base.SelectedDatabase;
+                bool lacsSupported;
+                if (selectedDatabase != null && selectedDatabase is EGMDatabase)
+                {
+                    lacsSupported = (selectedDatabase as EGMDatabase).LACSSupported;
+                }
+                else
+                {
+                    lacsSupported = false;
+                }
+                return lacsSupported;
+            }
+        }
+
+        public bool HasSetDefaultValue
+        {
+            get
+            {
+                return this.hasSetDefaultValue;
+            }
+            protected set
+            {
+                this.hasSetDefaultValue = value;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.Name = "DataSourceControl";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

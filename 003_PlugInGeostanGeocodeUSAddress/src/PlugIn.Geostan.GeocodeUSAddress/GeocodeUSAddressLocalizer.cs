@@ -1,0 +1,58 @@
+using System.Drawing;
+using System.Resources;
+
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
+
+namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
+{
+    /// <summary>
+    /// Simple class to handle resource file - extend as needed.
+    /// </summary>
+    public class GeocodeUSAddressLocalizer : BaseLocalizer
+    {
+        public override Image Image
+        {
+            get
+            {
+                return Image.FromStream(GetType().Assembly.
+                    GetManifestResourceStream("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressImage.png"));
+            }
+        }
+
+        public override string Label
+        {
+            get
+            {
+                string sLabel;
+                ResourceManager res_man;      // Resource manager
+
+                // create the resource manager
+                res_man = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings",
+                    GetType().Assembly);
+
+                sLabel = res_man.GetString("GeocodeUSAddressLabel");
+
+                return sLabel;
+            }
+        }
+
+        public override string Tooltip
+        {
+            get
+            {
+                string sTooltip;
+                ResourceManager res_man;      // Resource manager
+
+                // create the resource manager
+                res_man = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings",
+                    GetType().Assembly);
+
+                sTooltip = res_man.GetString("GeocodeUSAddressTooltip");
+
+                return sTooltip;
+            }
+        }
+
+
+    }
+}
