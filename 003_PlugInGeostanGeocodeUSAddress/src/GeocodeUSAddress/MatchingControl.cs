@@ -7,7 +7,7 @@ using System.Resources;
 
 namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
 {
-    public class MatchingControl : Elvizo.ESD.Controls.UserControl, Elvizo.ESD.EnterpriseServer.PlugInSDK.Interfaces.IProductPlugInControl
+    public class MatchingControl : Elvizo.ESD.Controls.UserControl, IProductPlugInControl
     {
         private const string ADDRESS_PREFERENCE = "AddressPreference";
         private const string ADDRESS_PREFERENCE_VAL = "PreferBottom";

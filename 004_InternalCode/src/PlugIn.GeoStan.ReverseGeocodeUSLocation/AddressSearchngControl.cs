@@ -6,7 +6,6 @@ using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ESD.Controls;
 using Elvizo.ESD.PlugIn.Geostan.DatabaseResources;
 using System.Resources;
 using Common.Applications.DatabaseResource.Interfaces;
@@ -17,7 +16,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 	/// <summary>
 	/// Summary description for AddressSearchingControl.
 	/// </summary>
-	public class AddressSearchingControl : UserControl, IProductPlugInControl, IDatabasesLoad
+	public class AddressSearchingControl : Elvizo.ESD.Controls.UserControl, IProductPlugInControl, IDatabasesLoad
 	{
 		public event EventHandler ContentChanged;
 		private const string DATA_SET = "Dataset";

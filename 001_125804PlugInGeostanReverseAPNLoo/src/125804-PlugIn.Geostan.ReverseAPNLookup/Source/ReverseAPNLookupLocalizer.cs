@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Resources;
 using System.Reflection;
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
 
 
-namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
+namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 {
 	public class ReverseAPNLookupLocalizer : BaseLocalizer
 	{
@@ -12,7 +12,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
 		{
 			get
 			{
-				ResourceManager locRM = new ResourceManager("Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings",
+				ResourceManager locRM = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings",
 					this.GetType().Assembly);
 					
 				return locRM.GetString("ReverseAPNLookupLabel");
@@ -23,7 +23,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
 		{
 			get
 			{
-				ResourceManager locRM = new ResourceManager("Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings",
+				ResourceManager locRM = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings",
 					this.GetType().Assembly);
 					
 				return locRM.GetString("ReverseAPNLookupTooltip");
@@ -34,7 +34,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
 		{ 
 			get
 			{
-				return Image.FromStream(this.GetType().Assembly.GetManifestResourceStream("Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupImage.png"));
+				return Image.FromStream(this.GetType().Assembly.GetManifestResourceStream("Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupImage.png"));
 			}
 		}
 	}

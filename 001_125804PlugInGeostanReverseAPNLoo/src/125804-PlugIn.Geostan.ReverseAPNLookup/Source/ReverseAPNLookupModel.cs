@@ -2,10 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
-using Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup;
-namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Interfaces;
+using Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup;
+namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 {
 	public class ReverseAPNLookupModel :	BaseModel,
 		IStageOptions,

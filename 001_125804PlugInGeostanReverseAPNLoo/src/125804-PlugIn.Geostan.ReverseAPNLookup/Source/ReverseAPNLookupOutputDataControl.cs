@@ -6,13 +6,13 @@ using System.Resources;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
 
-namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
+namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 {
 	public class OutputDataControl : OutputDataBaseControl
 	{
-		private IXNEDEX.Controls.GroupLabel groupLabel1;
+		private ESD.Controls.GroupLabel groupLabel1;
 		private const string RETRIEVE_ELEVATION = "RetrieveElevation";
 
 		private LegalValue legalValue = new LegalValue();
@@ -49,7 +49,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.groupLabel1 = new IXNEDEX.Controls.GroupLabel();
+			this.groupLabel1 = new ESD.Controls.GroupLabel();
 			((System.ComponentModel.ISupportInitialize)(this.outputRecordTypeListBox)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
 			this.SuspendLayout();

@@ -11,27 +11,27 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Interfaces;
 
 using Common.Applications.DatabaseResource.Databases;
 using Common.Applications.DatabaseResource.Interfaces;
-using Elvizo.IXNEDEX.PlugIn.Geostan.DatabaseResources.EGM;
+using Elvizo.ESD.PlugIn.Geostan.DatabaseResources.EGM;
 using GeoStanCommon;
 
-namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
+namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 {
-	public class ReverseAPNLookupControl : IXNEDEX.Controls.UserControl
+	public class ReverseAPNLookupControl : ESD.Controls.UserControl
     {
         private NameValueCollection propertySet;
         private bool dirty;
         private System.Resources.ResourceManager locRM;
         private IPlugInContext context;
 
-        private IXNEDEX.Controls.GroupLabel geocodingLabel;
+        private ESD.Controls.GroupLabel geocodingLabel;
         private Label latLonFormatLabel;
         private RadioButton integerRadioButton;
         private RadioButton decimalRadioButton;
-        private IXNEDEX.Controls.GroupLabel outputFormatLabel;
+        private ESD.Controls.GroupLabel outputFormatLabel;
         private CasingControl casingControl;
         private OutputDataControl outputDataControl;
         private CheckBox outputVerboseCheckBox;
@@ -56,7 +56,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
 			// This call is required by the ControlsDesigner.
 			InitializeComponent();
 
-			locRM = new ResourceManager("Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings",
+			locRM = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings",
 				GetType().Assembly);
 		}
 
@@ -83,16 +83,16 @@ namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
 		/// </summary>
 		private void InitializeComponent()
         {
-            this.geocodingLabel = new IXNEDEX.Controls.GroupLabel();
+            this.geocodingLabel = new ESD.Controls.GroupLabel();
             this.latLonFormatLabel = new System.Windows.Forms.Label();
             this.integerRadioButton = new System.Windows.Forms.RadioButton();
             this.decimalRadioButton = new System.Windows.Forms.RadioButton();
-            this.casingControl = new IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup.CasingControl();
-            this.outputFormatLabel = new IXNEDEX.Controls.GroupLabel();
+            this.casingControl = new ESD.PlugIn.GeoStan.CasingControl();
+            this.outputFormatLabel = new ESD.Controls.GroupLabel();
             this.outputVerboseCheckBox = new System.Windows.Forms.CheckBox();
             this.dataSourceControl = new GeoStanCommon.DataSourceControl();
             this.determineElevationCheckBox = new System.Windows.Forms.CheckBox();
-            this.outputDataControl = new IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup.OutputDataControl();
+            this.outputDataControl = new ESD.PlugIn.GeoStan.ReverseAPNLookup.OutputDataControl();
             ((System.ComponentModel.ISupportInitialize)(this.casingControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.outputDataControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();

@@ -1,6 +1,4 @@
-using Elvizo.CommonControls;
 using Elvizo.ESD.Controls;
-using Elvizo.ESD.PlugIn.DatabaseResources;
 using System;
 using System.Collections.Specialized;
 using System.Windows.Forms;

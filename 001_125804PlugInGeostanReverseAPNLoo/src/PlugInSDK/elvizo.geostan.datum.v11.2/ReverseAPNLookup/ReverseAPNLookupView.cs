@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Elvizo.ESD.EnterpriseServer.Common;
 using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
 using Elvizo.ESD.EnterpriseServer.PlugInSDK.Interfaces;
 

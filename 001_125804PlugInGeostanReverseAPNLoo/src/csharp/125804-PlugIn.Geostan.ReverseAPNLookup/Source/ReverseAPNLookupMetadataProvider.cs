@@ -2,11 +2,11 @@ using System;
 using System.Collections.Specialized;
 using System.Collections;
 
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
 using System.Xml;
-using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
+using Elvizo.ESD.EnterpriseServer.PlugInSDK.Interfaces;
 
-namespace Elvizo.IXNEDEX.PlugIn.GeoStan.ReverseAPNLookup
+namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 {
     public class MetadataProvider
     {

@@ -8,7 +8,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
     /// <summary>
     /// A Model for an Option Plug-In for GeoStan
     /// </summary>
-    public class ReverseGeocodeUSLocationModel : BaseOptionModel
+    public class ReverseGeocodeUSLocationOptionModel : BaseOptionModel
     {
         /// <summary>
         /// Gets or sets the options.
@@ -40,7 +40,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
         /// </summary>
         public override Object Clone()
         {
-            ReverseGeocodeUSLocationModel m = new ReverseGeocodeUSLocationModel();
+            ReverseGeocodeUSLocationOptionModel m = new ReverseGeocodeUSLocationOptionModel();
             if (Options != null)
             {
                 m.Options = (ReverseGeocodeUSLocationOptions)Options.Clone();

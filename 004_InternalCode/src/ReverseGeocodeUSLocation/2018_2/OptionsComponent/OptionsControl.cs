@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using PlugInManager;
 
 namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 {

@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Elvizo.ESD.Controls;
-using Elvizo.ESD.Applications.DatabaseResource;
 
-using PlugInManager;
-using APP = PlugIn.Geostan.DatabaseResources.CommonBase;
 
 namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation {
 	/// <summary>
