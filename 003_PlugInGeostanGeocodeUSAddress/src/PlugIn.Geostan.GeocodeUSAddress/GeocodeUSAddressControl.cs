@@ -169,7 +169,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             {
                 control.ContentChanged += new EventHandler(ControlChanged);
             }   
-            matchingOptionsControl.ApnChecked += 
+            optionsControl.ApnChecked += 
                 new EventHandler(ApnChecked);
             matchingOptionsControl.DpvChecked += 
                 new EventHandler(DpvChecked); 
@@ -193,7 +193,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
                 {
                     control.ContentChanged -= new EventHandler(ControlChanged);
                 }   
-                matchingOptionsControl.ApnChecked -= 
+                optionsControl.ApnChecked -= 
                     new EventHandler(ApnChecked);
                 matchingOptionsControl.DpvChecked -= 
                     new EventHandler(DpvChecked); 

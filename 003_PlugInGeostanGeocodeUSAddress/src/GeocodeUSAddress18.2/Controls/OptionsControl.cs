@@ -73,6 +73,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
 
         public event EventHandler ElevationChecked;
         public event EventHandler StreetCenterlineCoordinatesChecked;
+        public event EventHandler ApnChecked;
 
         #endregion
 
@@ -458,6 +459,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             determineApnCheckBox.Size = new System.Drawing.Size(230, 18);
             determineApnCheckBox.TabIndex = 56;
             determineApnCheckBox.Text = "Determine Assessor\'s Parcel N&umber";
+            determineApnCheckBox.CheckedChanged += new System.EventHandler(ApnChanged);
             // 
             // OptionsControl
             // 
@@ -795,6 +797,16 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             if (ElevationChecked!=null)
             {
                 ElevationChecked(sender, e);
+            }
+        }
+
+        private void ApnChanged(object sender, System.EventArgs e)
+        {
+            ControlChanged(sender, e);
+
+            if (ApnChecked != null)
+            {
+                ApnChecked(sender, e);
             }
         }
 

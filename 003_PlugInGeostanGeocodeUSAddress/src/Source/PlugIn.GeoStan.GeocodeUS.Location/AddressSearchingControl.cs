@@ -299,6 +299,12 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSLocation
             remove { optionsControl.ElevationChecked -= value; }
         }
         
+        public event EventHandler ApnChecked
+        {
+            add { optionsControl.ApnChecked += value; }
+            remove { optionsControl.ApnChecked -= value; }
+        }
+
         public event EventHandler StreetCenterlineCoordinatesChecked
         {
             add { optionsControl.StreetCenterlineCoordinatesChecked += value; }
