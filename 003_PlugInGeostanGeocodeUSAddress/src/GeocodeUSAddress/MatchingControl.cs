@@ -950,6 +950,15 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
                 EnableMatchCriteriaRadio(matchModeString);
             }
 
+            if (matchModeString == MATCH_MODE_CUSTOM)
+            {
+                ExactMatchAddressNumber = propertySet[MUST_MATCH_HOUSENUMBER] == YES;
+                ExactMatchStreet = propertySet[MUST_MATCH_STREET] == YES;
+                ExactMatchCity = propertySet[MUST_MATCH_CITY] == YES;
+                ExactMatchStateProvince = propertySet[MUST_MATCH_STATEPROVINCE] == YES;
+                ExactMatchPostalCode = propertySet[MUST_MATCH_POSTALCODE] == YES;
+            }
+
             EnableRadiusInput();
             loading = false;
         }
@@ -1176,7 +1185,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             {
                 str = lv.Value;
             }
-            if (!AddressPreferenceValidated)
+            if (lv == null || !AddressPreferenceValidated)
             {
                 str = ADDRESS_PREFERENCE_VAL;
             }
