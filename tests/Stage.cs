@@ -65,3 +65,22 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>Two option sets are equal when they hold the same keys with the same values.</summary>
+    public class OptionsComparer : System.Collections.Generic.IEqualityComparer<NameValueCollection>
+    {
+        public bool Equals(NameValueCollection x, NameValueCollection y)
+        {
+            if (x.Count != y.Count)
+                return false;
+            foreach (string key in x.Keys)
+                if (x[key] != y[key])
+                    return false;
+            return true;
+        }
+
+        public int GetHashCode(NameValueCollection options) => options.Count;
+    }
+}
