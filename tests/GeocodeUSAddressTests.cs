@@ -80,10 +80,7 @@ namespace Tests
             Assert.Equal("Y", stored["PerformDPV"]);
             Assert.Equal("D", stored["OutputRecordType"]);
             Assert.Equal("APN", stored["OutputFields"]);
-            string[] options = new string[stored.Count];
-            for (int i = 0; i < options.Length; i++)
-                options[i] = stored.GetKey(i) + "=" + stored[i];
-            using (Stage again = new Stage("GeocodeUSAddress", options))
+            using (Stage again = new Stage("GeocodeUSAddress", Stage.Lines(stored)))
                 Assert.Equal(stored, again.Ok(), new OptionsComparer());
         }
 

@@ -56,6 +56,15 @@ namespace Tests
             return File.Exists(OptionsFile) ? Host.ReadOptions(OptionsFile) : null;
         }
 
+        /// <summary>Stored options as Key=Value lines, to open the stage again.</summary>
+        public static string[] Lines(NameValueCollection options)
+        {
+            string[] lines = new string[options.Count];
+            for (int i = 0; i < lines.Length; i++)
+                lines[i] = options.GetKey(i) + "=" + options[i];
+            return lines;
+        }
+
         public IValidationResult Validate() => ((IValidate)PlugIn.View).Validate();
 
         public void Dispose()
