@@ -174,6 +174,12 @@ namespace Infragistics.Win.UltraWinListView
             }
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            List.Columns[0].Width = List.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
+        }
+
         public void BeginInit()
         {
         }
