@@ -18,6 +18,18 @@ namespace Tests
 {
     public class CommonTests
     {
+        [Theory]
+        [InlineData("GeocodeUSAddress", "Geocode US Address", "Standardizes US addresses and returns their coordinates")]
+        [InlineData("ReverseGeocodeUSLocation", "Reverse Geocode US Location", "Returns the address nearest to a latitude/longitude location")]
+        [InlineData("ReverseAPNLookup", "Reverse APN Lookup", "Returns the address and location of an Assessor's Parcel Number")]
+        public void PaletteEntryHasLabelTooltipAndImage(string name, string label, string tooltip)
+        {
+            PlugIn plugIn = Host.Create(name);
+            Assert.Equal(label, plugIn.Localizer.Label);
+            Assert.Equal(tooltip, plugIn.Localizer.Tooltip);
+            Assert.Equal(32, plugIn.Localizer.Image.Width);
+        }
+
         public static IEnumerable<object[]> Tables()
         {
             yield return new object[] { "003_PlugInGeostanGeocodeUSAddress", "Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings", typeof(Address.GeocodeUSAddressModel),

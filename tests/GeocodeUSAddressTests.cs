@@ -10,15 +10,6 @@ namespace Tests
     public class GeocodeUSAddressTests
     {
         [Fact]
-        public void PaletteEntryHasLabelTooltipAndImage()
-        {
-            PlugIn plugIn = Host.Create("GeocodeUSAddress");
-            Assert.Equal("Geocode US Address", plugIn.Localizer.Label);
-            Assert.Equal("Standardizes US addresses and returns their coordinates", plugIn.Localizer.Tooltip);
-            Assert.Equal(32, plugIn.Localizer.Image.Width);
-        }
-
-        [Fact]
         public void ExplorerBarSwitchesPagesAndHelpTopicFollows()
         {
             using (Stage stage = new Stage("GeocodeUSAddress", "Dataset=US Basic", "Offset=35"))

@@ -10,15 +10,6 @@ namespace Tests
     public class ReverseAPNLookupTests
     {
         [Fact]
-        public void PaletteEntryHasLabelTooltipAndImage()
-        {
-            PlugIn plugIn = Host.Create("ReverseAPNLookup");
-            Assert.Equal("Reverse APN Lookup", plugIn.Localizer.Label);
-            Assert.Equal("Returns the address and location of an Assessor's Parcel Number", plugIn.Localizer.Tooltip);
-            Assert.Equal(32, plugIn.Localizer.Image.Width);
-        }
-
-        [Fact]
         public void OkStoresThePageAndReopeningShowsIt()
         {
             NameValueCollection stored;

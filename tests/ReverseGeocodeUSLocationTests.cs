@@ -14,15 +14,6 @@ namespace Tests
     public class ReverseGeocodeUSLocationTests
     {
         [Fact]
-        public void PaletteEntryHasLabelTooltipAndImage()
-        {
-            PlugIn plugIn = Host.Create("ReverseGeocodeUSLocation");
-            Assert.Equal("Reverse Geocode US Location", plugIn.Localizer.Label);
-            Assert.Equal("Returns the address nearest to a latitude/longitude location", plugIn.Localizer.Tooltip);
-            Assert.Equal(32, plugIn.Localizer.Image.Height);
-        }
-
-        [Fact]
         public void OkStoresEveryPageAndReopeningShowsIt()
         {
             NameValueCollection stored;
