@@ -30,17 +30,23 @@ namespace Infragistics.Win.UltraWinListView
     {
         private CheckState checkState;
         private bool enabled = true;
+        private object value;
         internal readonly ListViewItem Row = new ListViewItem();
         internal UltraListView Owner;
+
+        public UltraListViewItem()
+        {
+            Row.Tag = this;
+        }
 
         public string Key { get; set; }
 
         public object Value
         {
-            get { return Row.Tag; }
+            get { return value; }
             set
             {
-                Row.Tag = value;
+                this.value = value;
                 Row.Text = Convert.ToString(value);
             }
         }
@@ -197,26 +203,17 @@ namespace Infragistics.Win.UltraWinListView
                 ItemCheckStateChanged(this, new ItemCheckStateChangedEventArgs(item));
         }
 
-        private UltraListViewItem ItemOf(ListViewItem row)
-        {
-            foreach (UltraListViewItem item in Items)
-                if (item.Row == row)
-                    return item;
-            return null;
-        }
-
         private void ListItemCheck(object sender, ItemCheckEventArgs e)
         {
-            UltraListViewItem item = ItemOf(List.Items[e.Index]);
-            if (!syncing && item != null && !item.Enabled)
+            UltraListViewItem item = (UltraListViewItem)List.Items[e.Index].Tag;
+            if (!syncing && !item.Enabled)
                 e.NewValue = e.CurrentValue;
         }
 
         private void ListItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            UltraListViewItem item = ItemOf(e.Item);
-            if (!syncing && item != null)
-                item.CheckState = e.Item.Checked ? CheckState.Checked : CheckState.Unchecked;
+            if (!syncing)
+                ((UltraListViewItem)e.Item.Tag).CheckState = e.Item.Checked ? CheckState.Checked : CheckState.Unchecked;
         }
     }
 }
