@@ -38,7 +38,7 @@ namespace Example
             Console.WriteLine("Image: " + plugIn.Localizer.Image.Size);
             Host.Open(plugIn, Host.ReadOptions(args[1]), new HostContext(Console.Out));
             Form window = Host.Window(plugIn, args[1], Console.Out);
-            Application.Run(window);
+            window.ShowDialog();
             plugIn.View.Terminate();
             return window.DialogResult == DialogResult.OK ? 0 : 1;
         }
