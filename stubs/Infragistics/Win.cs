@@ -110,6 +110,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void UpdateEditText()
         {
+            if (UserEdit && Text.Trim().Length > 0)
+                empty = false;
             if (!empty)
                 base.UpdateEditText();
             else if (Text.Length > 0)
