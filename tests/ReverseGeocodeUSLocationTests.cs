@@ -24,7 +24,10 @@ namespace Tests
                 stage.Find<NumericEditor>("distanceNumericEditor").Value = 300;
                 stage.Find<CheckBox>("nearestIntersectionCheckBox").Checked = false;
                 stage.Find<CheckBox>("nearestUnrangedCheckbox").Checked = false;
+                bool changed = false;
+                stage.PlugIn.View.ContentChanged += delegate { changed = true; };
                 stage.Find<CheckBox>("closestPointCheckBox").Checked = false;
+                Assert.True(changed, "closest point marks the stage changed");
                 stage.Find<NumericEditor>("numericEditor1").Value = 35;
                 stage.Find<NumericEditor>("numericEditor2").Value = 45;
                 stage.Find<RadioButton>("integerRadioButton").Checked = true;

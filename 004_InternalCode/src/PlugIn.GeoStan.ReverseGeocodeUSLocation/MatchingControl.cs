@@ -166,6 +166,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
             this.closestPointCheckBox.Size = new System.Drawing.Size(221, 18);
             this.closestPointCheckBox.TabIndex = 23;
             this.closestPointCheckBox.Text = "Nearest point level address";
+            this.closestPointCheckBox.CheckedChanged += new System.EventHandler(this.ControlChanged);
             // 
             // MatchingControl
             // 
