@@ -38,7 +38,7 @@ namespace Tests
                 new[] { typeof(Reverse.OutputDataType), typeof(PlugInType) } };
             yield return new object[] { "001_125804PlugInGeostanReverseAPNLoo", "Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings", typeof(Apn.ReverseAPNLookupModel),
                 new[] { typeof(Apn.OutputDataType) } };
-            yield return new object[] { "002_PlugInGeoStan/src/GeoStanCommon", "GeoStanCommon.GeoStanCommonStrings", typeof(DataSourceControl), new Type[0] };
+            yield return new object[] { "PlugIn.GeoStan/GeoStanCommon", "GeoStanCommon.GeoStanCommonStrings", typeof(DataSourceControl), new Type[0] };
         }
 
         /// <summary>Every key the plug-in's code (and the common controls it uses) asks its string table for is there.</summary>
@@ -47,11 +47,11 @@ namespace Tests
         public void StringTableHoldsEveryKeyTheCodeAsksFor(string folder, string table, Type plugIn, Type[] enums)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "002_PlugInGeoStan")))
+            while (!Directory.Exists(Path.Combine(root, "PlugIn.GeoStan")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             List<string> keys = new List<string>();
-            foreach (string part in new[] { folder, folder.StartsWith("002") ? folder : "002_PlugInGeoStan/src/PlugIn.GeoStan" })
-                foreach (string file in Directory.GetFiles(Path.Combine(root, part), "*.cs", SearchOption.AllDirectories))
+            foreach (string part in new[] { folder, folder.StartsWith("PlugIn.GeoStan/") ? folder : "PlugIn.GeoStan" })
+                foreach (string file in Directory.GetFiles(Path.Combine(root, part), "*.cs", part == "PlugIn.GeoStan" ? SearchOption.TopDirectoryOnly : SearchOption.AllDirectories))
                     foreach (Match match in Regex.Matches(File.ReadAllText(file), "GetString\\(\"(\\w+)\"|HelpTopic = \"(\\w+)\""))
                         keys.Add(match.Groups[1].Value + match.Groups[2].Value);
             foreach (Type type in enums)
