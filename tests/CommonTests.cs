@@ -32,7 +32,7 @@ namespace Tests
 
         public static IEnumerable<object[]> Tables()
         {
-            yield return new object[] { "003_PlugInGeostanGeocodeUSAddress", "Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings", typeof(Address.GeocodeUSAddressModel),
+            yield return new object[] { "PlugIn.GeoStan.GeocodeUSAddress", "Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings", typeof(Address.GeocodeUSAddressModel),
                 new[] { typeof(Address.OutputDataType), typeof(Address.PlugInType), typeof(Address.AddressPreferenceType), typeof(Address.FirmnameMatchPreferenceType), typeof(Address.SearchAreaType) } };
             yield return new object[] { "004_InternalCode", "Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation.ReverseGeocodeUSLocationStrings", typeof(Reverse.ReverseGeocodeUSLocationModel),
                 new[] { typeof(Reverse.OutputDataType), typeof(PlugInType) } };
