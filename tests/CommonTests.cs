@@ -34,7 +34,7 @@ namespace Tests
         {
             yield return new object[] { "PlugIn.GeoStan.GeocodeUSAddress", "Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings", typeof(Address.GeocodeUSAddressModel),
                 new[] { typeof(Address.OutputDataType), typeof(Address.PlugInType), typeof(Address.AddressPreferenceType), typeof(Address.FirmnameMatchPreferenceType), typeof(Address.SearchAreaType) } };
-            yield return new object[] { "004_InternalCode", "Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation.ReverseGeocodeUSLocationStrings", typeof(Reverse.ReverseGeocodeUSLocationModel),
+            yield return new object[] { "PlugIn.GeoStan.ReverseGeocodeUSLocation", "Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation.ReverseGeocodeUSLocationStrings", typeof(Reverse.ReverseGeocodeUSLocationModel),
                 new[] { typeof(Reverse.OutputDataType), typeof(PlugInType) } };
             yield return new object[] { "001_125804PlugInGeostanReverseAPNLoo", "Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings", typeof(Apn.ReverseAPNLookupModel),
                 new[] { typeof(Apn.OutputDataType) } };
