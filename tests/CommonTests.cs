@@ -36,7 +36,7 @@ namespace Tests
                 new[] { typeof(Address.OutputDataType), typeof(Address.PlugInType), typeof(Address.AddressPreferenceType), typeof(Address.FirmnameMatchPreferenceType), typeof(Address.SearchAreaType) } };
             yield return new object[] { "PlugIn.GeoStan.ReverseGeocodeUSLocation", "Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation.ReverseGeocodeUSLocationStrings", typeof(Reverse.ReverseGeocodeUSLocationModel),
                 new[] { typeof(Reverse.OutputDataType), typeof(PlugInType) } };
-            yield return new object[] { "001_125804PlugInGeostanReverseAPNLoo", "Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings", typeof(Apn.ReverseAPNLookupModel),
+            yield return new object[] { "PlugIn.GeoStan.ReverseAPNLookup", "Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup.ReverseAPNLookupStrings", typeof(Apn.ReverseAPNLookupModel),
                 new[] { typeof(Apn.OutputDataType) } };
             yield return new object[] { "PlugIn.GeoStan/GeoStanCommon", "GeoStanCommon.GeoStanCommonStrings", typeof(DataSourceControl), new Type[0] };
         }
