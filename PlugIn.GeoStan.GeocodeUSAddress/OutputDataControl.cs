@@ -127,7 +127,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
 				// Walk the list of .NET Type parameters
 				foreach (string s in Enum.GetNames(typeRecord))
 				{
-					string value = new string((char)(ushort)(OutputDataType)Enum.Parse(typeRecord, s), 1);
+					string value = new string((char)(OutputDataType)Enum.Parse(typeRecord, s), 1);
 					legalValue.SetLegalValue(locRM.GetString(s), value);
 					outputRecordTypeListBox.AddItem(legalValue);
 				}

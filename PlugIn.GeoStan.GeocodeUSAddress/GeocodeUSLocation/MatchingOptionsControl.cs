@@ -280,20 +280,20 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
 
     public enum OutputDataType : ushort
     {
-        BlockAddress = (ushort)'B',
-        Census = (ushort)'C',
-        DPV = (ushort)'D',
-        ParsedElements = (ushort)'E',
-        PostalData = (ushort)'P',
-        LatitudeLongitude = (ushort)'L',
-        Range = (ushort)'R',
-        Segment = (ushort)'S',
-        CenterlineProjection = (ushort)'N',
-        Qualifiers = (ushort)'Q',
-        Auxiliary = (ushort)'X',
-        GeoConfidence = (ushort)'Z',
-        Alias = (ushort)'Y',
-        MLDExtendedAttributes = (ushort)'M'
+        BlockAddress = 'B',
+        Census = 'C',
+        DPV = 'D',
+        ParsedElements = 'E',
+        PostalData = 'P',
+        LatitudeLongitude = 'L',
+        Range = 'R',
+        Segment = 'S',
+        CenterlineProjection = 'N',
+        Qualifiers = 'Q',
+        Auxiliary = 'X',
+        GeoConfidence = 'Z',
+        Alias = 'Y',
+        MLDExtendedAttributes = 'M'
     }
 
     public enum PlugInType
