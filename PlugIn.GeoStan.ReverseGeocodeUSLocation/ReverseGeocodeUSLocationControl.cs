@@ -61,7 +61,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
         /// </summary>
         private void InitializeComponent()
         {
-            Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup ultraExplorerBarElvizo = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup();
+            Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup ultraExplorerBarGroup = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup();
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem ultraExplorerBarItem1 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
@@ -101,14 +101,14 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
             ultraExplorerBarItem3.Settings.AppearancesLarge.Appearance = appearance6;
             ultraExplorerBarItem3.Settings.MaxLines = 2;
             ultraExplorerBarItem3.Text = "OutputData";
-            ultraExplorerBarElvizo.Items.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem[] {
+            ultraExplorerBarGroup.Items.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem[] {
             ultraExplorerBarItem1,
             ultraExplorerBarItem2,
             ultraExplorerBarItem3});
-            ultraExplorerBarElvizo.Key = GROUP_KEY;
-            ultraExplorerBarElvizo.Text = "";
+            ultraExplorerBarGroup.Key = GROUP_KEY;
+            ultraExplorerBarGroup.Text = "";
             this.explorerBar1.Groups.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup[] {
-            ultraExplorerBarElvizo});
+            ultraExplorerBarGroup});
             this.explorerBar1.GroupSettings.BorderStyleItemArea = Infragistics.Win.UIElementBorderStyle.Solid;
             this.explorerBar1.GroupSettings.HeaderButtonStyle = Infragistics.Win.UIElementButtonStyle.Borderless;
             this.explorerBar1.GroupSpacing = 0;
@@ -365,7 +365,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
             }
         }
 
-        public bool Enabled
+        public new bool Enabled
         {
             set
             {
