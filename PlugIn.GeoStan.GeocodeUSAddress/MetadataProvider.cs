@@ -202,11 +202,9 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
         /// </summary>
         private string GetFieldGroup(string fieldNameToSearch)
         {
-            string result = string.Empty;
-
-            for(int nameEvaluationCounter = 0; nameEvaluationCounter < this.fieldGroups.Count; nameEvaluationCounter++)
+            for(int i = 0; i < this.fieldGroups.Count; i++)
             {
-                string[] fieldNames = this.fieldGroups.GetValues(nameEvaluationCounter);
+                string[] fieldNames = this.fieldGroups.GetValues(i);
                 
                 if (fieldNames != null)
                 {
@@ -215,13 +213,13 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
                     {
                         if (fieldName == fieldNameToSearch)
                         {
-                            return this.fieldGroups.GetKey(nameEvaluationCounter);
+                            return this.fieldGroups.GetKey(i);
                         }
                     }
                 }
             }
 
-            return result;
+            return string.Empty;
         }
 
         /// <summary>
@@ -250,8 +248,6 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
         /// </summary>
         private bool FieldListContaines(IList fieldsList, string fieldName)
         {
-            bool result = false;
-
             foreach(Field field in fieldsList)
             {
                 if (field.Name == fieldName)
@@ -260,7 +256,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
                 }
             }
 
-            return result;
+            return false;
         }
 
     }

@@ -147,7 +147,6 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
         private string GetFieldGroup(string fieldNameToSearch)
         {
 
-            string groupName = string.Empty;
             for (int i = 0; i < fieldGroups.Count; i++)
             {
                 string[] fields = fieldGroups.GetValues(i);
@@ -165,7 +164,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
                 }
             }
 
-            return groupName;
+            return string.Empty;
         }
 
         // splits input fields string into individual fields and builds IList of Field Objects
@@ -194,16 +193,14 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 
         private bool FieldListContaines(IList fieldsList, string fieldName)
         {
-            bool found = false;
-
-            foreach (object field in fieldsList)
+            foreach (Field field in fieldsList)
             {
-                if (((Field)field).Name == fieldName)
+                if (field.Name == fieldName)
                     return true;
 
             }
 
-            return found;
+            return false;
         }
     }
 

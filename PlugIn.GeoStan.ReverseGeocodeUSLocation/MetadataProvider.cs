@@ -162,7 +162,6 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 
 		private string GetFieldGroup(string fieldNameToSearch) 
 		{
-			string retVal = string.Empty;
 			for (int i = 0; i < fieldGroups.Count; i++) 
 			{
 				string[] fields = fieldGroups.GetValues(i);
@@ -178,7 +177,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 					}
 				}
 			}
-			return retVal;
+			return string.Empty;
 		}
 
 		private void AddFields(IList fieldsList, string fields) 
@@ -200,15 +199,14 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 
 		private bool FieldListContaines(IList fieldsList, string fieldName) 
 		{
-			bool retVal = false;
-			foreach (object field in fieldsList) 
+			foreach (Field field in fieldsList) 
 			{
-				if (((Field)field).Name == fieldName) 
+				if (field.Name == fieldName) 
 				{
 					return true;
 				}
 			}
-			return retVal;
+			return false;
 		}
 	}
 }
