@@ -592,35 +592,35 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             }
 
             string ret = this.propertySet[OptionsControl.RETRIEVE_ELEVATION];
-            this.determineElevationCheckBox.Checked = (ret != null && ret == "Y");
+            this.determineElevationCheckBox.Checked = (ret != null && ret == YES);
 
             string candidates = this.propertySet[OptionsControl.FIND_CANDIDATES];
-            this.streetNameCoordinateCheckBox.Checked = (candidates != null && candidates == "Y");
+            this.streetNameCoordinateCheckBox.Checked = (candidates != null && candidates == YES);
 
-            EnabledDisabledSteetFaceCoordinateControls(candidates != null && candidates == "Y");
+            EnabledDisabledSteetFaceCoordinateControls(candidates != null && candidates == YES);
 
             string approximte_pbkey = this.propertySet[OptionsControl.FIND_APPROXIMATE_PBKEY];
-            this.approximatePBKey.Checked = (approximte_pbkey != null && approximte_pbkey == "Y");
+            this.approximatePBKey.Checked = (approximte_pbkey != null && approximte_pbkey == YES);
             EnableDisableSearchDistance(this.approximatePBKey.Checked);
   
             string defaultValueSearchDistance = this.propertySet[OptionsControl.SEARCH_DISTANCE];
             searchDistanceNumericEditor.Value = defaultValueSearchDistance == null || defaultValueSearchDistance == "" ? "0" : defaultValueSearchDistance;
 
             string streetSegmentCentroid = this.propertySet[OptionsControl.STREET_SEGMENT_CENTROID];
-            fallbackToStrCheckBox.Checked = (streetSegmentCentroid != null&& streetSegmentCentroid == "Y");
+            fallbackToStrCheckBox.Checked = (streetSegmentCentroid != null&& streetSegmentCentroid == YES);
 
             string geographicCentroid = this.propertySet[OptionsControl.GEOGRAPHIC_CENTROID];
-            fallbackToGeographicCheckBox.Checked = (geographicCentroid != null && geographicCentroid == "Y");
+            fallbackToGeographicCheckBox.Checked = (geographicCentroid != null && geographicCentroid == YES);
             
             // Set rules for Centroid Preference selection.
             string centroidPreference = (this.propertySet[OptionsControl.CENTROID_PREFERENCE]);
             InitializeCentroidsPreference(string.IsNullOrEmpty(centroidPreference) ? Enum.GetName(typeof (CentroidPreferenceType), CentroidPreferenceType.AddressUnavailable) : centroidPreference);
 
             string pointInterpolation = this.propertySet[OptionsControl.ADDRESS_POINT_INTERPOLATION];
-            this.interpolationCheckBox.Checked = (pointInterpolation != null && pointInterpolation == "Y");
+            this.interpolationCheckBox.Checked = (pointInterpolation != null && pointInterpolation == YES);
 
             string ret_apn = this.propertySet[OptionsControl.RETRIEVE_APN];
-            this.determineApnCheckBox.Checked = (ret_apn != null && ret_apn == "Y");
+            this.determineApnCheckBox.Checked = (ret_apn != null && ret_apn == YES);
         }
 
         /// <summary>
@@ -633,11 +633,11 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             // set the default values
             this.SetupDefaultLabels();
 
-            this.numericEditor1.PromptChar = (char)0;
+            this.numericEditor1.PromptChar = PROMPT_CHAR;
             this.numericEditor1.MinValue = Convert.ToInt32(locRM.GetString("OffsetMinValue"));
             this.numericEditor1.MaxValue = Convert.ToInt32(locRM.GetString("OffsetMaxValue"));
 
-            this.numericEditor2.PromptChar = (char)0;
+            this.numericEditor2.PromptChar = PROMPT_CHAR;
             this.numericEditor2.MinValue = Convert.ToInt32(locRM.GetString("SqueezeMinValue"));
             this.numericEditor2.MaxValue = Convert.ToInt32(locRM.GetString("SqueezeMaxValue"));
 

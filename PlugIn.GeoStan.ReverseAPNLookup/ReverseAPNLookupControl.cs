@@ -287,10 +287,10 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 			// retrieve elevation
 			string retrieveElevation;
 			if(determineElevationCheckBox.Checked)
-				retrieveElevation = "Y";
+				retrieveElevation = YES;
 
 			else
-				retrieveElevation = "N";
+				retrieveElevation = NO;
 
 			propertySet[RETRIEVE_ELEVATION] = retrieveElevation;
 			outputDataControl.SaveChanges();

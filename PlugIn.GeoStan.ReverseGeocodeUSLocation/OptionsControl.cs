@@ -378,9 +378,9 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 
 			// input lat lon format
 			buffer = this.propertySet[INPUT_LAT_LON_FORMAT];
-			if (buffer == "") { buffer = "Integer"; }
+			if (buffer == "") { buffer = INTEGER; }
 
-			if (buffer == "Integer") {
+			if (buffer == INTEGER) {
 				this.inputIntegerRadioButton.Checked = true;
 			}
 			else {
@@ -433,10 +433,10 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 
 			// input lat lon format
 			if (this.inputDecimalRadioButton.Checked) {
-				buffer = "Decimal";
+				buffer = DECIMAL;
 			}
 			else {
-				buffer = "Integer";
+				buffer = INTEGER;
 			}
 			this.propertySet[INPUT_LAT_LON_FORMAT] = buffer;
 
