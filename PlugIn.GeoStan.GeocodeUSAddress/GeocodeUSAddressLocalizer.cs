@@ -23,16 +23,11 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
         {
             get
             {
-                string sLabel;
-                ResourceManager res_man;      // Resource manager
-
                 // create the resource manager
-                res_man = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings",
+                ResourceManager res_man = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings",
                     GetType().Assembly);
 
-                sLabel = res_man.GetString("GeocodeUSAddressLabel");
-
-                return sLabel;
+                return res_man.GetString("GeocodeUSAddressLabel");
             }
         }
 
@@ -40,16 +35,11 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
         {
             get
             {
-                string sTooltip;
-                ResourceManager res_man;      // Resource manager
-
                 // create the resource manager
-                res_man = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings",
+                ResourceManager res_man = new ResourceManager("Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress.GeocodeUSAddressStrings",
                     GetType().Assembly);
 
-                sTooltip = res_man.GetString("GeocodeUSAddressTooltip");
-
-                return sTooltip;
+                return res_man.GetString("GeocodeUSAddressTooltip");
             }
         }
 

@@ -543,32 +543,29 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
                     case OFFSET:
                         string offsetValue = this.propertySet[key];
 
-                        NumericEditor offsetNumericEditor = this.numericEditor1;
                         if (offsetValue == "")
                         {
                             offsetValue = OptionsControl.OFFSET_VAL;
                         }
-                        offsetNumericEditor.Value = offsetValue;
+                        this.numericEditor1.Value = offsetValue;
                         break;
 
                     case SQUEEZE:
                         string squeezeValue = this.propertySet[key];
 
-                        NumericEditor squeezeNumericEditor = this.numericEditor2;
                         if (squeezeValue == "")
                         {
                             squeezeValue = OptionsControl.SQUEEZE_VAL;
                         }
-                        squeezeNumericEditor.Value = squeezeValue;
+                        this.numericEditor2.Value = squeezeValue;
                         break;
                     case CENTERLLINE_OFFSET:
                         string centerlineOffset = this.propertySet[key];
-                        NumericEditor centerlineOffsetNumericEdit = this.centerlineOffsetNumericEditor;
                         if (centerlineOffset == "")
                         {
                             centerlineOffset = OptionsControl.STEET_FACE_OFFSET_VAL;
                         }
-                        centerlineOffsetNumericEdit.Value = centerlineOffset;
+                        this.centerlineOffsetNumericEditor.Value = centerlineOffset;
                         break;
 
                     case DATUM:

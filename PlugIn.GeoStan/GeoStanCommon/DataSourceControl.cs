@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using Common.Applications.DatabaseResource.Databases;
 using Elvizo.ESD.PlugIn.Geostan.DatabaseResources.EGM;
 
@@ -18,17 +17,8 @@ namespace GeoStanCommon
         {
             get
             {
-                Common.Applications.DatabaseResource.Interfaces.IDatabase selectedDatabase = base.SelectedDatabase;
-                bool dPVSupported;
-                if (selectedDatabase != null && selectedDatabase is EGMDatabase)
-                {
-                    dPVSupported = (selectedDatabase as EGMDatabase).DPVSupported;
-                }
-                else
-                {
-                    dPVSupported = false;
-                }
-                return dPVSupported;
+                EGMDatabase selectedDatabase = base.SelectedDatabase as EGMDatabase;
+                return selectedDatabase != null && selectedDatabase.DPVSupported;
             }
         }
 
@@ -36,17 +26,8 @@ namespace GeoStanCommon
         {
             get
             {
-                Common.Applications.DatabaseResource.Interfaces.IDatabase selectedDatabase = base.SelectedDatabase;
-                bool lacsSupported;
-                if (selectedDatabase != null && selectedDatabase is EGMDatabase)
-                {
-                    lacsSupported = (selectedDatabase as EGMDatabase).LACSSupported;
-                }
-                else
-                {
-                    lacsSupported = false;
-                }
-                return lacsSupported;
+                EGMDatabase selectedDatabase = base.SelectedDatabase as EGMDatabase;
+                return selectedDatabase != null && selectedDatabase.LACSSupported;
             }
         }
 
