@@ -455,7 +455,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 
             if (determineElevationCheckBox.Checked)
             {
-                outputDataControl.CheckLatitudeLongitude(); // Calling another custom method.
+                outputDataControl.CheckLatitudeLongitude();
             }
         }
 

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 
 using Elvizo.ESD.EnterpriseServer.PlugInSDK.Base;
 using Elvizo.ESD.EnterpriseServer.PlugInSDK.Interfaces;
-using Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup;
 namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 {
 	public class ReverseAPNLookupModel :	BaseModel,
