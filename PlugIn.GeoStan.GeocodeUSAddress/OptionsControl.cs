@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
 {
     /// <summary>
-    /// Options Editor for GeconodeUSAddress plugin.
+    /// Options Editor for GeocodeUSAddress plugin.
     /// </summary>
     public class OptionsControl : OptionsBaseControl
     {
