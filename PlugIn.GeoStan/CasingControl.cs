@@ -15,6 +15,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan
         private const string UPPER = "U";
         private string value;
         private bool dirty;
+        private bool loading;
         private RadioButton upperRadioButton;
         private RadioButton mixedRadioButton;
         private System.Resources.ResourceManager locRM;
@@ -153,6 +154,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan
         #region Public Methods
         public void LoadData()
         {
+            loading = true;
             if (this.value == MIXED)
             {
                 this.mixedRadioButton.Checked = true;
@@ -161,6 +163,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan
             {
                 this.upperRadioButton.Checked = true;
             }
+            loading = false;
             this.IsDirty = false;
         }
 
@@ -188,7 +191,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan
             set
             {
                 dirty = value;
-                if (dirty)
+                if (dirty && !loading)
                     OnContentChanged();
             }
         }
@@ -211,7 +214,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan
         public void OnContentChanged()
         {
             if (ContentChanged != null)
-                ContentChanged(EventArgs.Empty, null);
+                ContentChanged(this, EventArgs.Empty);
         }
 
         #endregion
