@@ -425,6 +425,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 			casingControl.ContentChanged += new EventHandler(this.ControlChanged);
 			outputVerboseCheckBox.CheckedChanged += new EventHandler(this.ControlChanged);
 			outputDataControl.ContentChanged += new EventHandler(this.ControlChanged);
+			determineElevationCheckBox.CheckedChanged += new EventHandler(this.ElevationChanged);
 
 		}
 
@@ -436,6 +437,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
 			casingControl.ContentChanged -= new EventHandler(this.ControlChanged);
 			outputVerboseCheckBox.CheckedChanged -= new EventHandler(this.ControlChanged);
 			outputDataControl.ContentChanged -= new EventHandler(this.ControlChanged);
+			determineElevationCheckBox.CheckedChanged -= new EventHandler(this.ElevationChanged);
 
 		}
 
