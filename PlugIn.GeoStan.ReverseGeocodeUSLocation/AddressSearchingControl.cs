@@ -80,7 +80,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
 		private void OnContentChanged()
 		{
 			if (ContentChanged != null)
-				ContentChanged(System.EventArgs.Empty, null);
+				ContentChanged(this, System.EventArgs.Empty);
 		}
 
 		private void SetupDefaultLabels() 
@@ -225,7 +225,6 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
             this.dataSourceControl.Name = "dataSourceControl";
             this.dataSourceControl.Size = new System.Drawing.Size(332, 27);
             this.dataSourceControl.TabIndex = 2;
-            this.dataSourceControl.ContentChanged += new System.EventHandler(this.dataSourceControl_ContentChanged);
             // 
             // matchingControl
             // 
