@@ -49,6 +49,8 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
             {
                 if (components != null)
                     components.Dispose();
+                foreach (Control page in controlCollection.Values)
+                    page.Dispose();
             }
             base.Dispose(disposing);
         }
