@@ -79,7 +79,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSLocation
         {
             if (ContentChanged != null)
             {
-                ContentChanged(System.EventArgs.Empty, null);
+                ContentChanged(this, System.EventArgs.Empty);
             }
         }
 
