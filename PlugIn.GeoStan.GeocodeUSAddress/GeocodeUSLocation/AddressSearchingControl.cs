@@ -85,7 +85,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSLocation
 
         private void DataSourceChanged(object sender, EventArgs e)
         {
-            if (ContentChanged != null)
+            if (ContentChanged != null && !loading)
             {
                 ContentChanged(sender, e);
             }
@@ -263,7 +263,6 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSLocation
             this.dataSourceControl.Name = "dataSourceControl";
             this.dataSourceControl.Size = new System.Drawing.Size(332, 27);
             this.dataSourceControl.TabIndex = 1;
-            this.dataSourceControl.ContentChanged += new System.EventHandler(this.dataSourceControl_ContentChanged);
             // 
             // optionsControl
             // 
