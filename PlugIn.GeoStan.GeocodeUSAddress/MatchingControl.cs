@@ -525,6 +525,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
 			this.toolTip1.SetToolTip(this.interactiveMatchRadioButton, "Allows single-line address input only.  Uses flexible matching patterns to gener" +
 					"ate match candidates and multiple matches.");
 			this.interactiveMatchRadioButton.UseVisualStyleBackColor = true;
+			this.interactiveMatchRadioButton.CheckedChanged += new System.EventHandler(this.NonCustomRadioEvent);
 			// 
 			// cassMatchRadioButton
 			// 
