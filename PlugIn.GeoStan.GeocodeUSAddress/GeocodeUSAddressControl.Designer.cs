@@ -19,6 +19,11 @@ namespace Elvizo.ESD.PlugIn.GeoStan.GeocodeUSAddress
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                foreach (System.Windows.Forms.Control page in controlCollection.Values)
+                    page.Dispose();
+            }
             base.Dispose(disposing);
         }
 
