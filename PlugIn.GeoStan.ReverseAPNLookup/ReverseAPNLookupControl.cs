@@ -188,7 +188,6 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseAPNLookup
             this.dataSourceControl.Name = "dataSourceControl";
             this.dataSourceControl.Size = new System.Drawing.Size(332, 27);
             this.dataSourceControl.TabIndex = 1;
-            this.dataSourceControl.ContentChanged += new System.EventHandler(this.dataSourceControl_ContentChanged);
             // 
             // determineElevationCheckBox
             // 
