@@ -26,6 +26,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
         private OutputDataControl outputControl;
 
         private bool enabled = true;
+        private bool loading;
 
         public event System.EventHandler ContentChanged;
 
@@ -166,7 +167,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
             set
             {
                 this.dirty = value;
-                if (dirty)
+                if (dirty && !loading)
                 {
                     OnContentChanged();
                 }
@@ -213,6 +214,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
         {
             bool defaultModified = false;
 
+            loading = true;
             LoadSchema();
             foreach (IProductPlugInControl control in this.controlCollection.Values)
             {
@@ -223,6 +225,7 @@ namespace Elvizo.ESD.PlugIn.GeoStan.ReverseGeocodeUSLocation
                     defaultModified = (control as AddressSearchingControl).HasSetDefaultValue;
                 
             }
+            loading = false;
             IsDirty = defaultModified;
         }
 
